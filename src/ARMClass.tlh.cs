@@ -120,6 +120,16 @@ public interface IARMClass {
 };
 
 /// <summary>
+/// The coclass interface: `new ARMClass()` creates the control through ARMClassClass.
+/// </summary>
+[ComImport, Guid("55C671B9-E31F-4D97-BF38-25AF69280F65")]
+[CoClass(typeof(ARMClassClass))]
+public interface ARMClass :
+  IARMClass,
+  IARMClassEvents_Event {
+};
+
+/// <summary>
 /// These values are wire numbers read by the control; renumbering or reordering them changes which
 /// field is read or written.
 /// </summary>
@@ -239,6 +249,81 @@ public delegate void IARMClassEvents_OnMouseLeaveEventHandler();
 [ComVisible(false)]
 public delegate void IARMClassEvents_OnPaintEventHandler();
 
+[ComEventInterface(typeof(IARMClassEvents), typeof(IARMClassEvents_EventProvider))]
+public interface IARMClassEvents_Event {
+  event IARMClassEvents_OnActivateEventHandler OnActivate;
+  event IARMClassEvents_OnClickEventHandler OnClick;
+  event IARMClassEvents_OnCreateEventHandler OnCreate;
+  event IARMClassEvents_OnDblClickEventHandler OnDblClick;
+  event IARMClassEvents_OnDestroyEventHandler OnDestroy;
+  event IARMClassEvents_OnDeactivateEventHandler OnDeactivate;
+  event IARMClassEvents_OnKeyPressEventHandler OnKeyPress;
+  event IARMClassEvents_OnMouseEnterEventHandler OnMouseEnter;
+  event IARMClassEvents_OnMouseLeaveEventHandler OnMouseLeave;
+  event IARMClassEvents_OnPaintEventHandler OnPaint;
+};
+
+/// <summary>
+/// The runtime creates this provider with the control object when a handler is first added to an
+/// IARMClassEvents_Event event; each handler is advised on the control's IARMClassEvents connection
+/// point under the DispId that the event's method has in IARMClassEvents.
+/// </summary>
+public sealed class IARMClassEvents_EventProvider : IARMClassEvents_Event {
+  private readonly object control;
+  public IARMClassEvents_EventProvider(object control) {
+    this.control = control;
+  }
+  private static int DispIdOf(string name) {
+    return ((DispIdAttribute)Attribute.GetCustomAttribute(typeof(IARMClassEvents).GetMethod(name), typeof(DispIdAttribute))).Value;
+  }
+  private void Add(Delegate handler, [CallerMemberName] string name = null) {
+    ComEventsHelper.Combine(control, typeof(IARMClassEvents).GUID, DispIdOf(name), handler);
+  }
+  private void Remove(Delegate handler, [CallerMemberName] string name = null) {
+    ComEventsHelper.Remove(control, typeof(IARMClassEvents).GUID, DispIdOf(name), handler);
+  }
+  public event IARMClassEvents_OnActivateEventHandler OnActivate {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+  public event IARMClassEvents_OnClickEventHandler OnClick {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+  public event IARMClassEvents_OnCreateEventHandler OnCreate {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+  public event IARMClassEvents_OnDblClickEventHandler OnDblClick {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+  public event IARMClassEvents_OnDestroyEventHandler OnDestroy {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+  public event IARMClassEvents_OnDeactivateEventHandler OnDeactivate {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+  public event IARMClassEvents_OnKeyPressEventHandler OnKeyPress {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+  public event IARMClassEvents_OnMouseEnterEventHandler OnMouseEnter {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+  public event IARMClassEvents_OnMouseLeaveEventHandler OnMouseLeave {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+  public event IARMClassEvents_OnPaintEventHandler OnPaint {
+    add { Add(value); }
+    remove { Remove(value); }
+  }
+};
+
 /// <summary>
 /// FLicensed means creation goes through a licensing class factory, so creating an instance can
 /// fail without a valid runtime licence.
@@ -345,5 +430,15 @@ public class ARMClassClass :
     [In, MarshalAs(UnmanagedType.Struct)] object bteKey,
     [In, MarshalAs(UnmanagedType.BStr)] string strKey1,
     [In, MarshalAs(UnmanagedType.BStr)] string strKey2);
+  public virtual extern event IARMClassEvents_OnActivateEventHandler OnActivate;
+  public virtual extern event IARMClassEvents_OnClickEventHandler OnClick;
+  public virtual extern event IARMClassEvents_OnCreateEventHandler OnCreate;
+  public virtual extern event IARMClassEvents_OnDblClickEventHandler OnDblClick;
+  public virtual extern event IARMClassEvents_OnDestroyEventHandler OnDestroy;
+  public virtual extern event IARMClassEvents_OnDeactivateEventHandler OnDeactivate;
+  public virtual extern event IARMClassEvents_OnKeyPressEventHandler OnKeyPress;
+  public virtual extern event IARMClassEvents_OnMouseEnterEventHandler OnMouseEnter;
+  public virtual extern event IARMClassEvents_OnMouseLeaveEventHandler OnMouseLeave;
+  public virtual extern event IARMClassEvents_OnPaintEventHandler OnPaint;
 };
 } // namespace ARM
