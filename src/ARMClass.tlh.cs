@@ -120,7 +120,7 @@ public interface IARMClass {
 };
 
 /// <summary>
-/// The coclass interface: `new ARMClass()` creates the control through ARMClassClass.
+/// The coclass interface: new ARMClass() creates the control through ARMClassClass.
 /// </summary>
 [ComImport, Guid("55C671B9-E31F-4D97-BF38-25AF69280F65")]
 [CoClass(typeof(ARMClassClass))]
