@@ -7,7 +7,7 @@ namespace ARM {
 // Type definitions
 
 [ComImport, Guid("55C671B9-E31F-4D97-BF38-25AF69280F65")]
-[TypeLibType((short)4160)]
+[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 public interface IARMClass {
   /// <summary>
   /// DispId -512 is the standard font property ID; get, let and set share it and COM tells them
@@ -183,7 +183,7 @@ public enum TxPrintScale {
 /// This event interface is dispatch-only, so events are matched by DispId, not by member order.
 /// </summary>
 [ComImport, Guid("536C54A2-4A42-4AFC-AB97-52D2CD31D22C")]
-[TypeLibType((short)4096)]
+[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface IARMClassEvents {
   /// <summary>
